@@ -1,0 +1,4 @@
+namespace CB_FoldedFormSplitter {
+  // The order of the setup dialog's lstImageProcessing items.
+  internal enum ImageProcessing { None, RotateLeft, RotateRight, FitA4, FitLetter }
+}

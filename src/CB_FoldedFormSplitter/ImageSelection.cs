@@ -1,0 +1,4 @@
+namespace CB_FoldedFormSplitter {
+  // The order of the setup dialog's radImages items.
+  internal enum ImageSelection { All, ImageList }
+}

@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+
+namespace CB_ProductInfo {
+  public interface ICbProductInfo {
+    IDictionary<string, string[]> ProductInfos(IDictionary<string, string[]> parameters);
+  }
+}
