@@ -57,7 +57,7 @@ namespace DevExpress.XtraEditors {
 
     public object EditValue { get { return Value; } set { Value = Convert.ToDecimal(value); } }
 
-    public override string Text { get { return base.Text; } set { Value = Convert.ToDecimal(value); } }
+    public new string Text { get { return base.Text; } set { Value = Convert.ToDecimal(value); } }
 
     public event EventHandler EditValueChanged;
 

@@ -39,13 +39,12 @@ namespace DevExpress.XtraEditors {
         Controls.Add(new PictureBox { Image = args.Icon.ToBitmap(), Bounds = new Rectangle(12, 12, 32, 32) });
         left = 56;
       }
-      var message = new Label { Text = args.Text, UseMnemonic = false, AutoSize = true, MaximumSize = new Size(480, 0),
-        Location = new Point(left, 12) };
-      Controls.Add(message);
+      var textSize = TextRenderer.MeasureText(args.Text, Font, new Size(480, 0), TextFormatFlags.WordBreak);
+      Controls.Add(new Label { Text = args.Text, UseMnemonic = false, Bounds = new Rectangle(new Point(left, 12), textSize) });
 
       var buttonsWidth = args.Buttons.Length * 81;
-      var width = Math.Max(left + message.PreferredSize.Width, buttonsWidth) + 12;
-      var top = Math.Max(44, 12 + message.PreferredSize.Height) + 12;
+      var width = Math.Max(left + textSize.Width, buttonsWidth) + 12;
+      var top = Math.Max(44, 12 + textSize.Height) + 12;
       ClientSize = new Size(width, top + 35);
       for (var i = 0; i < args.Buttons.Length; ++i) {
         var button = new SimpleButton { Text = args.Buttons[i].ToString(), DialogResult = args.Buttons[i],

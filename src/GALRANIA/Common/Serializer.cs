@@ -45,7 +45,9 @@ namespace GALRANIA.Common
         //--------------------------------------------------------------------------------
         internal void Write(string value)
         {
-            this.WriteBytes(Encoding.UTF8.GetBytes(value));
+            Byte[] valueBytes = Encoding.UTF8.GetBytes(value);
+            this.m_Writer.Write(Encoding.UTF8.GetBytes(Convert.ToString(valueBytes.Length, CultureInfo.InvariantCulture) + ","));
+            this.WriteLine(valueBytes);
         }//Write
 
         internal void Write(bool value)
@@ -84,7 +86,8 @@ namespace GALRANIA.Common
             foreach(KeyValuePair<Guid, Byte[]> item in items)
             {
                 this.Write(item.Key);
-                this.WriteBytes(item.Value);
+                this.Write(item.Value.Length);
+                this.WriteLine(item.Value);
             }
         }//WriteConnectorSettings
 
@@ -94,12 +97,11 @@ namespace GALRANIA.Common
         //--------------------------------------------------------------------------------
         // Private Methods
         //--------------------------------------------------------------------------------
-        private void WriteBytes(Byte[] value)
+        private void WriteLine(Byte[] value)
         {
-            this.m_Writer.Write(Encoding.UTF8.GetBytes(Convert.ToString(value.Length, CultureInfo.InvariantCulture) + ","));
             this.m_Writer.Write(value);
             this.m_Writer.Write(Encoding.UTF8.GetBytes("\r\n"));
-        }//WriteBytes
+        }//WriteLine
 
         #endregion
 
