@@ -53,24 +53,22 @@ namespace Host {
       return null;
     }
 
-    public void Release(IDocument document) {
+    public virtual void Release(IDocument document) {
       for (var i = 1; i <= document.PageCount; ++i) { Copy(document.Number, document.GetPage(i)); }
     }
 
-    public object StartDocument(IDocument document) {
-      m_Document = document.Number;
-      return null;
-    }
+    // Page by page is the other connector's mode.
+    public virtual object StartDocument(IDocument document) { throw new NotSupportedException(); }
 
-    public void Release(IPage page) { Copy(m_Document, page); }
+    public virtual void Release(IPage page) { throw new NotSupportedException(); }
 
-    public void EndDocument(IDocument document, object handle, ReleaseResult result) { }
+    public virtual void EndDocument(IDocument document, object handle, ReleaseResult result) { throw new NotSupportedException(); }
 
     public void EndBatch(IBatch batch, object handle, ReleaseResult result) { }
 
     public void EndRelease(object handle, ReleaseResult result) { }
 
-    private void Copy(int document, IPage page) {
+    protected void Copy(int document, IPage page) {
       var folder = Path.Combine(Output, m_Batch, document.ToString());
       Directory.CreateDirectory(folder);
       File.Copy(page.OutputFileName, Path.Combine(folder, page.Number + ".tif"), true);
@@ -78,7 +76,6 @@ namespace Host {
 
     private const string KDefaultOutput = "Export";
     private string m_Batch;
-    private int m_Document;
   }
 
   // Takes each document page by page.
@@ -86,6 +83,20 @@ namespace Host {
     public override Guid Id { get { return new Guid("{67177E95-A483-42D3-BBF9-F44D854EA3C6}"); } }
     public override string Name { get { return "Export pages to folder"; } }
     public override ReleaseMode WorkingMode { get { return ReleaseMode.PerDocumentPerPage; } }
+
+    // Whole documents are the other connector's mode.
+    public override void Release(IDocument document) { throw new NotSupportedException(); }
+
+    public override object StartDocument(IDocument document) {
+      m_Document = document.Number;
+      return null;
+    }
+
+    public override void Release(IPage page) { Copy(m_Document, page); }
+
+    public override void EndDocument(IDocument document, object handle, ReleaseResult result) { }
+
+    private int m_Document;
   }
 
   public class OutputDialog : Form {
