@@ -94,6 +94,6 @@ namespace DevExpress.Utils {
       base.Dispose(disposing);
     }
 
-    private readonly ToolTip m_ToolTip = new ToolTip();
+    private readonly ToolTip m_ToolTip = new ToolTip { ShowAlways = true };
   }
 }
