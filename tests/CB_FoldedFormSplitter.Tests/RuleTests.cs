@@ -234,6 +234,45 @@ namespace CB_FoldedFormSplitter.Tests {
       }
     }
 
+    // The connector runs in a host whose SDK, built from the stand-in's source, is of version 3.3.
+    [Fact]
+    public void StartReleaseRefusesAnotherHostVersion() {
+      var folder = NewFolder();
+      var testFolder = AppDomain.CurrentDomain.BaseDirectory;
+      foreach (var file in Directory.GetFiles(testFolder)) { File.Copy(file, Path.Combine(folder, Path.GetFileName(file))); }
+      var options = new System.CodeDom.Compiler.CompilerParameters { OutputAssembly = Path.Combine(folder, "Kofax.Eclipse.Base.dll") };
+      options.ReferencedAssemblies.Add("System.dll");
+      var sdk = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(options,
+        File.ReadAllText(Path.Combine(testFolder, "../../../../../stubs/Kofax.Eclipse.Base/ReleaseScript.cs")),
+        "[assembly: System.Reflection.AssemblyVersion(\"3.3.0.0\")]");
+      Assert.Empty(sdk.Errors);
+      var domain = AppDomain.CreateDomain("Host 3.3", null, new AppDomainSetup { ApplicationBase = folder });
+      try {
+        var release = (Release)domain.CreateInstanceAndUnwrap(typeof(Release).Assembly.FullName, typeof(Release).FullName);
+        Assert.Equal("The version of Kofax Express is not the expected one (3.1 or 3.2)", release.Start());
+      }
+      finally {
+        AppDomain.Unload(domain);
+      }
+    }
+
+    public class Release : MarshalByRefObject {
+      public string Start() {
+        var connector = new ExportConnector();
+        connector.DeserializeSettings(new MemoryStream());
+        try {
+          connector.StartRelease(new List<IExporter>(), new IIndexField[0], new Dictionary<string, string>(), Unlicensed);
+          return null;
+        }
+        catch (Exception exception) {
+          return exception.Message;
+        }
+        finally {
+          connector.EndRelease(null, ReleaseResult.Failure);
+        }
+      }
+    }
+
     [Fact]
     public void AnUnknownExportConnectorIsNamed() {
       var folder = NewFolder();
