@@ -47,7 +47,7 @@ namespace CB_FoldedFormSplitter.Tests {
         writer.Write((int)ImageSelection.ImageList);
         writer.Write(false);
         writer.Write("3");
-        foreach (var cm in new[] { 1f, 2f, 3f, 4f, 0.5f, 0.6f, 0.7f, 0.8f }.Take(4)) { writer.Write(cm); }
+        foreach (var cm in new[] { 1f, 2f, 3f, 4f }) { writer.Write(cm); }
         writer.Write(true);
         writer.Write(300);
         writer.Write(true);
