@@ -150,7 +150,8 @@ namespace CB_FoldedFormSplitter.Tests {
       Assert.Equal(0, Export(settings, Path.Combine(folder, "Batch"), Unlicensed, out message));
       var pages = OutputPages(output, "Batch", 1);
       Assert.Equal(marks, string.Join("|", pages.Select(page => string.Join(",", Marks(page)))));
-      Assert.Equal(widths, string.Join("|", pages.Select(page => Math.Round(new GALRANIA.Common.Tiff(page).SizeCm.Width, 1))));
+      Assert.Equal(widths, string.Join("|", pages.Select(page =>
+        Math.Round(new GALRANIA.Common.Tiff(page).SizeCm.Width, 1).ToString(System.Globalization.CultureInfo.InvariantCulture))));
     }
 
     [Fact]
