@@ -26,7 +26,7 @@ namespace Host {
 
     public static void Setup(string settingsFile, IApplication application) {
       var connector = new ExportConnector();
-      connector.DeserializeSettings(File.Exists(settingsFile) ? (Stream)File.OpenRead(settingsFile) : new MemoryStream());
+      connector.DeserializeSettings(ReadSettings(settingsFile));
       connector.Setup(new List<IExporter>(), null, new Dictionary<string, string>(), application);
       using (var output = File.Create(settingsFile)) { connector.SerializeSettings(output); }
     }
@@ -39,7 +39,7 @@ namespace Host {
       object batchHandle = null;
       var ended = 0;
       try {
-        connector.DeserializeSettings(File.Exists(settingsFile) ? (Stream)File.OpenRead(settingsFile) : new MemoryStream());
+        connector.DeserializeSettings(ReadSettings(settingsFile));
         connector.CustomizeSettings(exporters, null, application);
         releaseHandle = connector.StartRelease(exporters, new IIndexField[0], new Dictionary<string, string>(), application);
         batchHandle = connector.StartBatch(batch);
@@ -56,6 +56,11 @@ namespace Host {
         Console.Error.WriteLine(exception.Message);
         return 1;
       }
+    }
+
+    // An empty stream where the settings file doesn't exist yet.
+    private static Stream ReadSettings(string settingsFile) {
+      return File.Exists(settingsFile) ? (Stream)File.OpenRead(settingsFile) : new MemoryStream();
     }
 
     // What ends a failed export may fail too: the first failure is the one told.

@@ -13,19 +13,18 @@ namespace GALRANIA.Common {
       using (var tiff = LibTiff.Open(fileName, "r")) {
         var width = tiff.GetField(TiffTag.IMAGEWIDTH)[0].ToInt();
         var height = tiff.GetField(TiffTag.IMAGELENGTH)[0].ToInt();
-        var raster = new int[width];
         var pixels = new int[width * height];
         tiff.ReadRGBAImageOriented(width, height, pixels, Orientation.TOPLEFT);
 
         m_Bitmap = new Bitmap(width, height, PixelFormat.Format32bppArgb);
         var data = m_Bitmap.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, PixelFormat.Format32bppArgb);
         for (var y = 0; y < height; ++y) {
-          for (var x = 0; x < width; ++x) {
+          for (var x = y * width; x < (y + 1) * width; ++x) {
             // ABGR as LibTiff gives it to ARGB.
-            var pixel = pixels[y * width + x];
-            raster[x] = (int)(pixel & 0xFF00FF00) | ((pixel & 0xFF) << 16) | ((pixel >> 16) & 0xFF);
+            var pixel = pixels[x];
+            pixels[x] = (int)(pixel & 0xFF00FF00) | ((pixel & 0xFF) << 16) | ((pixel >> 16) & 0xFF);
           }
-          Marshal.Copy(raster, 0, data.Scan0 + y * data.Stride, width);
+          Marshal.Copy(pixels, y * width, data.Scan0 + y * data.Stride, width);
         }
         m_Bitmap.UnlockBits(data);
 
