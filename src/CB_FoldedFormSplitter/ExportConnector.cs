@@ -159,9 +159,10 @@ namespace CB_FoldedFormSplitter {
       }
       else {
         if (ReleaseResult.Success == result) {
-          var blankSizeForm = new BlankSizeDialog(TempDirectory.Path,
-            ExportConnectorSettings.Instance.DeleteBySize, m_Settings.BlankLevel);
-          blankSizeForm.ShowDialog();
+          using (var blankSizeForm = new BlankSizeDialog(TempDirectory.Path,
+            ExportConnectorSettings.Instance.DeleteBySize, m_Settings.BlankLevel)) {
+            blankSizeForm.ShowDialog();
+          }
 
           throw new Exception(KMsgWarnSetupExport);
         }

@@ -145,7 +145,7 @@ namespace CB_FoldedFormSplitter {
                     if (stamp)
                         tif.Bitmap = tif.Bitmap.Stamp();
                     if (!String.IsNullOrEmpty(description))
-                        tif.Description = String.Format("Part {0}/{1} of {2}", i, n, description);
+                        tif.Description = String.Format("Part {0}/{1} of {2}", i + 1, n, description);
                     tif.Save(fileName[i]);
                 }
             }

@@ -239,6 +239,7 @@ namespace CB_FoldedFormSplitter {
         Connector = setupForm.Connector;
         ConnectorSettings = setupForm.ConnectorSettings;
       }
+      setupForm.Dispose();
     }
 
     internal ImageSelection ImageSelection = ImageSelection.All;

@@ -208,7 +208,7 @@ namespace CB_FoldedFormSplitter.Tests {
       Assert.Equal(new[] { 1, 2, 3, 0 }, pages.Select(page => Marks(page).Single()));
       foreach (var page in pages) {
         var tif = new GALRANIA.Common.Tiff(page);
-        Assert.Equal(new object[] { 21f, 29.7f, 50, string.Format("Part {0}/2 of Scan", (Array.IndexOf(pages, page) + 1) % 2) },
+        Assert.Equal(new object[] { 21f, 29.7f, 50, string.Format("Part {0}/2 of Scan", (Array.IndexOf(pages, page) + 1) % 2 + 1) },
           new object[] { (float)Math.Round(tif.SizeCm.Width, 1), (float)Math.Round(tif.SizeCm.Height, 1), tif.Resolution, tif.Description });
         // The unactivated connector stamps the images it changes, above the marks.
         Assert.True(0 < tif.Bitmap.Clone(new Rectangle(0, 0, tif.Bitmap.Width, Pixels(3, Dpi)), tif.Bitmap.PixelFormat).BlankLevel());

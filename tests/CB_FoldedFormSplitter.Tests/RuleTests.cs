@@ -19,6 +19,7 @@ namespace CB_FoldedFormSplitter.Tests {
     [InlineData(" -2 - -1 ", 5, new[] { 4, 5 })]
     [InlineData("8-12, 9", 10, new[] { 8, 9, 10 })]
     [InlineData("2, -4", 5, new[] { 2 })]
+    [InlineData("12, 3, -11", 10, new[] { 3 })]
     public void NumberListSelectsTheNumbersAndRangesOfItsCount(string list, int count, int[] expected) {
       NumberList.Validate(list);
       Assert.Equal(expected, NumberList.Evaluate(list, count));

@@ -50,7 +50,7 @@ namespace GALRANIA.Common
 
         protected virtual void Dispose(bool disposing)
         {
-            if(m_Reader != null)
+            if(disposing && m_Reader != null)
             {
                 m_Reader.Close();
             }
