@@ -54,19 +54,19 @@ namespace CB_FoldedFormSplitter {
                             scale = s;
                     }
                 }
-                string f = page.OutputFileName;
+                string outputFileName = page.OutputFileName;
                 if (rotate || 0.99f > scale) {
-                    string t = TempDirectory.NewShortFileName(".tif");
+                    string tempFileName = TempDirectory.NewShortFileName(".tif");
                     RotateFlipType type = rotate ? RotateFlipType.Rotate90FlipNone : RotateFlipType.RotateNoneFlipNone;
                     tif.Bitmap = tif.Bitmap.Rotate(type, scale);
                     if (!activated)
                         tif.Bitmap = tif.Bitmap.Stamp();
-                    tif.Save(t);
-                    f = t;
+                    tif.Save(tempFileName);
+                    outputFileName = tempFileName;
                 }
                 tif.DisposeBitmap();
                 m_Page.Add(new Page(page.Number, page.SheetNumber, page.CreationDateTime,
-                    f, PageProperties(page)));
+                    outputFileName, PageProperties(page)));
             }
         }
 

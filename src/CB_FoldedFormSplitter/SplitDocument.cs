@@ -109,21 +109,21 @@ namespace CB_FoldedFormSplitter {
                 }
                 AppendAnyPendingSplit();
             }
-            List<Page> page1 = new List<Page>();
+            List<Page> nonBlankPages = new List<Page>();
             foreach (Page p in m_Page) {
-                bool z = false;
-                string f = p.OutputFileName + ".txt";
-                if (f.StartsWith(TempDirectory.ShortPath) && File.Exists(f)) {
+                bool blank = false;
+                string blankLevelFileName = p.OutputFileName + ".txt";
+                if (blankLevelFileName.StartsWith(TempDirectory.ShortPath) && File.Exists(blankLevelFileName)) {
                     if (deleteBySize)
-                        z = blankSize >= new FileInfo(p.OutputFileName).Length;
+                        blank = blankSize >= new FileInfo(p.OutputFileName).Length;
                     else
-                        using (StreamReader reader = new StreamReader(f))
-                            z = blankSize >= (int) (Convert.ToDouble(reader.ReadLine())+0.5);
+                        using (StreamReader reader = new StreamReader(blankLevelFileName))
+                            blank = blankSize >= (int) (Convert.ToDouble(reader.ReadLine())+0.5);
                 }
-                if (!z)
-                    page1.Add(p);
+                if (!blank)
+                    nonBlankPages.Add(p);
             }
-            m_Page = page1;
+            m_Page = nonBlankPages;
             for (int i = 1; i <= m_Page.Count; ++i)
                 m_Page[i-1].Number = i;
         }
