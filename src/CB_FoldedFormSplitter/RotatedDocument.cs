@@ -49,7 +49,7 @@ namespace CB_FoldedFormSplitter
                     // resolution checks can only narrow that choice. Example with ofSize, minimum
                     // 20x28 and maximum 22x30: a 21x29.7 page passes, but a 21x31 page fails on
                     // height.
-                    if (tiff.SizeCm.Width > 6.502400000000001)
+                    if (tiff.SizeCm.Width > 2 * 1.28 * 2.54)
                     {
                         rotate = true;
                         if (ofSize)
