@@ -120,7 +120,7 @@ namespace CB_FoldedFormSplitter {
         }
         else {
           // Partially delegate if the subconnector is perDocumentPerPage.
-          var handle = (object)null;
+          object handle = null;
           var result = ReleaseResult.Failure;
 
           try {
@@ -209,14 +209,12 @@ namespace CB_FoldedFormSplitter {
       else {
         var deleteBlank = false;
 
-        int value;
         var delete = m_Settings.Delete;
         var maxD0 = delete.GetUpperBound(0);
         var maxD1 = delete.GetUpperBound(1);
         for (var loopD0 = delete.GetLowerBound(0); (loopD0 <= maxD0) && !deleteBlank; ++loopD0) {
           for (var loopD1 = delete.GetLowerBound(1); (loopD1 <= maxD1) && !deleteBlank; ++loopD1) {
-            value = delete[loopD0, loopD1];
-            if (2 == value) {
+            if (2 == delete[loopD0, loopD1]) {
               deleteBlank = true;
             }
           }
