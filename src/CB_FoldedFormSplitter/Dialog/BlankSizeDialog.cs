@@ -214,7 +214,7 @@ namespace CB_FoldedFormSplitter.Dialog
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "100 %")});
             this.radImage.Size = new System.Drawing.Size(99, 61);
             this.radImage.TabIndex = 7;
-            this.radImage.SelectedIndexChanged += new System.EventHandler(this.radImages_SelectedIndexChanged);
+            this.radImage.SelectedIndexChanged += new System.EventHandler(this.radImage_SelectedIndexChanged);
             // 
             // lblImage
             // 
@@ -396,9 +396,9 @@ namespace CB_FoldedFormSplitter.Dialog
                     imgScroll.Image     = imgFit.BackgroundImage = new Tiff(imageFile).Bitmap;
                 }
             }
-        }//lstImages_FocusedNodeChanged
+        }//lstImage_FocusedNodeChanged
 
-        private void radImages_SelectedIndexChanged(object sender, EventArgs e)
+        private void radImage_SelectedIndexChanged(object sender, EventArgs e)
         {
             switch (radImage.SelectedIndex)
             {
@@ -412,7 +412,7 @@ namespace CB_FoldedFormSplitter.Dialog
                     break;
                 default: break;
             }
-        }//radImages_SelectedIndexChanged
+        }//radImage_SelectedIndexChanged
 
         private void BlankSizeDialog_SizeChanged(object sender, EventArgs e)
         {

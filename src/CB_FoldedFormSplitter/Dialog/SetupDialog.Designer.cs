@@ -1007,7 +1007,7 @@ namespace CB_FoldedFormSplitter.Dialog
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "List:")});
         this.radImages.Size = new System.Drawing.Size(106, 55);
         this.radImages.TabIndex = 1;
-        this.radImages.SelectedIndexChanged += new System.EventHandler(this.radAllImages_SelectedIndexChanged);
+        this.radImages.SelectedIndexChanged += new System.EventHandler(this.radImages_SelectedIndexChanged);
         // 
         // lblHeightMaxUnit
         // 

@@ -454,7 +454,7 @@ namespace CB_FoldedFormSplitter.Dialog
             GALRANIA.Common.ExportConnectorSettings.Expired -= OnExpired;
         }
 
-        private void radAllImages_SelectedIndexChanged(object sender, EventArgs e)
+        private void radImages_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (ImageSelection.ImageList != ImageSelection)
             {
