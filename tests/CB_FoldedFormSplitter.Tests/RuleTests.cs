@@ -10,7 +10,7 @@ using Xunit;
 using static CB_FoldedFormSplitter.Tests.Support;
 
 namespace CB_FoldedFormSplitter.Tests {
-  // The rules, branches and error paths that the jobs rest on.
+  // The rules, branches and error paths that the connector rests on.
   public class RuleTests {
     public RuleTests() { StoreActivationCode(string.Empty); }
 

@@ -16,9 +16,9 @@ using Xunit;
 using static CB_FoldedFormSplitter.Tests.Support;
 
 namespace CB_FoldedFormSplitter.Tests {
-  // One test a job of the connector, as the host stand-in calls it.
-  public class JobTests {
-    public JobTests() { StoreActivationCode(string.Empty); }
+  // What the connector does, as the host stand-in calls it.
+  public class ConnectorTests {
+    public ConnectorTests() { StoreActivationCode(string.Empty); }
 
     [Fact]
     public void SetupDialogShowsTheStoredSettingsAndKeepsWhatOkSaves() {
