@@ -68,7 +68,7 @@ namespace GALRANIA.Common {
         if (0 > value2) { value2 = n + 1 + value2; }
 
         if (false == isRange) {
-          if (Utilities.In(value1, 1, count) && !selectedItems.Contains(value1)) { selectedItems.Add(value1); }
+          if (((0 > count) || Utilities.In(value1, 1, count)) && !selectedItems.Contains(value1)) { selectedItems.Add(value1); }
         }
         else {
           if (value1 > value2) {
